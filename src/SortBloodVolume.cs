@@ -290,19 +290,19 @@ public class __default {
   {
     Blood blood1 = null;
     Blood _nw0 = new Blood();
-    _nw0.__ctor(new BigInteger(1), new BloodType(new BloodType_AP()), new BigInteger(3), true ? (bool)(true) : false, new BigInteger(100), Sequence<char>.FromString("MELVITRA"), Sequence<char>.FromString("John Doe"), Sequence<char>.FromString("Donor01@mail.example"), false ? (bool)(true) : false);
+    _nw0.__ctor(new BigInteger(1), new BloodType(new BloodType_AP()), new BigInteger(3), true, new BigInteger(100), Sequence<char>.FromString("MELVITRA"), Sequence<char>.FromString("John Doe"), Sequence<char>.FromString("Donor01@mail.example"), false);
     blood1 = _nw0;
     Blood bloodA = null;
     Blood _nw1 = new Blood();
-    _nw1.__ctor(new BigInteger(2), new BloodType(new BloodType_AN()), new BigInteger(4), true ? (bool)(true) : false, new BigInteger(90), Sequence<char>.FromString("MELVITRA"), Sequence<char>.FromString("Steve Doe"), Sequence<char>.FromString("Donor02@mail.example"), false ? (bool)(true) : false);
+    _nw1.__ctor(new BigInteger(2), new BloodType(new BloodType_AN()), new BigInteger(4), true, new BigInteger(90), Sequence<char>.FromString("MELVITRA"), Sequence<char>.FromString("Steve Doe"), Sequence<char>.FromString("Donor02@mail.example"), false);
     bloodA = _nw1;
     Blood bloodB = null;
     Blood _nw2 = new Blood();
-    _nw2.__ctor(new BigInteger(3), new BloodType(new BloodType_BN()), new BigInteger(8), true ? (bool)(true) : false, new BigInteger(70), Sequence<char>.FromString("MELVITRA"), Sequence<char>.FromString("Kate Doe"), Sequence<char>.FromString("Donor03@mail.example"), false ? (bool)(true) : false);
+    _nw2.__ctor(new BigInteger(3), new BloodType(new BloodType_BN()), new BigInteger(8), true, new BigInteger(70), Sequence<char>.FromString("MELVITRA"), Sequence<char>.FromString("Kate Doe"), Sequence<char>.FromString("Donor03@mail.example"), false);
     bloodB = _nw2;
     Blood bloodAB = null;
     Blood _nw3 = new Blood();
-    _nw3.__ctor(new BigInteger(4), new BloodType(new BloodType_ABP()), new BigInteger(10), true ? (bool)(true) : false, new BigInteger(60), Sequence<char>.FromString("MELVITRA"), Sequence<char>.FromString("David Doe"), Sequence<char>.FromString("Donor04@mail.example"), false ? (bool)(true) : false);
+    _nw3.__ctor(new BigInteger(4), new BloodType(new BloodType_ABP()), new BigInteger(10), true, new BigInteger(60), Sequence<char>.FromString("MELVITRA"), Sequence<char>.FromString("David Doe"), Sequence<char>.FromString("Donor04@mail.example"), false);
     bloodAB = _nw3;
     Blood[] listOfDonations = null;
     // The array is filled in the order ids 2, 1, 3, 4, with volumes 4, 3, 8, 10, so the first sort
@@ -326,7 +326,7 @@ public class __default {
     var _index3 = new BigInteger(3);
     (_lhs3)[(int)((_index3))] = _rhs3;
     // The ascending sort prints "1 2 3 4", the volumes being 3, 4, 8, 10.
-    __default.BubbleSortVolume(listOfDonations, true ? (bool)(true) : false);
+    __default.BubbleSortVolume(listOfDonations, true);
     System.Console.Out.Write(((listOfDonations)[(int)(new BigInteger(0))]).blood__id);
     System.Console.Out.Write(Sequence<char>.FromString(" "));
     System.Console.Out.Write(((listOfDonations)[(int)(new BigInteger(1))]).blood__id);
@@ -336,7 +336,7 @@ public class __default {
     System.Console.Out.Write(((listOfDonations)[(int)(new BigInteger(3))]).blood__id);
     System.Console.Out.Write(Sequence<char>.FromString("\n"));
     // The descending sort reverses that order and prints "4 3 2 1".
-    __default.BubbleSortVolume(listOfDonations, false ? (bool)(true) : false);
+    __default.BubbleSortVolume(listOfDonations, false);
     System.Console.Out.Write(((listOfDonations)[(int)(new BigInteger(0))]).blood__id);
     System.Console.Out.Write(Sequence<char>.FromString(" "));
     System.Console.Out.Write(((listOfDonations)[(int)(new BigInteger(1))]).blood__id);
